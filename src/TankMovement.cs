@@ -68,11 +68,12 @@ public class TankMovement : UnityEngine.MonoBehaviour
 
         if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.Space) && !zidan_flag)
         {
-            // Checking isPlaying stops held Space from stacking one-shots, so the next explosion
+            // Checking isPlaying stops held Space from restarting the explosion, so the next one
             // starts only after the previous one ends.
             if (!m_ShellExplosionAudio.isPlaying)
             {
-                m_ShellExplosionAudio.PlayOneShot(m_ShellExplosion);
+                m_ShellExplosionAudio.clip = m_ShellExplosion;
+                m_ShellExplosionAudio.Play();
             }
         }
     }

@@ -1,5 +1,6 @@
 // A stand-in for the Unity engine, with what src/ and example/ use. A rotation is kept as its turn
-// about the vertical axis alone, as the scripts turn only about it. Sounds write a line.
+// about the vertical axis alone, as the scripts turn only about it. Sounds write a line, and
+// isPlaying ignores one-shots.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -144,14 +145,14 @@ namespace UnityEngine
 
         public bool isPlaying => m_PausedAt == null && Time.time < m_End;
 
-        public void Play() => PlayOneShot(clip);
-
-        public void PlayOneShot(AudioClip sound)
+        public void Play()
         {
-            m_End = Time.time + sound.length;
+            m_End = Time.time + clip.length;
             m_PausedAt = null;
-            System.Console.WriteLine(gameObject.name + " plays " + sound.name);
+            PlayOneShot(clip);
         }
+
+        public void PlayOneShot(AudioClip sound) => System.Console.WriteLine(gameObject.name + " plays " + sound.name);
 
         public void Pause() => m_PausedAt ??= Time.time;
 
